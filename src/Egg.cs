@@ -17,7 +17,7 @@ public class Egg : MonoBehaviour {
     void Hatch()
     {
 
-        GameObject f = Instantiate(fish, transform.position, Quaternion.identity) as GameObject;
+        Instantiate(fish, transform.position, Quaternion.identity);
         Destroy(this.gameObject);
        
     
