@@ -25,12 +25,11 @@ public class Kelp : MonoBehaviour {
     void OnTriggerEnter(Collider other)
     {
         // Matches scene-placed and spawned fish by name; renamed objects are ignored.
-        if (other.gameObject.name == "Fish" || other.gameObject.name == "Fish.Prefab(Clone)") {
+        if (other.gameObject.name == "Fish" || other.gameObject.name == "Fish.Prefab(Clone)")
         {
             Destroy(this.gameObject);
             
                 other.gameObject.SendMessage("GoLayEgg");
-        }
         }
     }
 }
